@@ -63,6 +63,9 @@ namespace Space_Invaders_Revolution
             Assert.Equal("1FFF : 3E 42    | MVI A, 42", lines[^1]);
         }
 
+        /// <summary>
+        /// With no argument, Main prints its usage and writes no listing.
+        /// </summary>
         [Fact]
         public void Without_a_rom_file_fails_and_writes_nothing()
         {
