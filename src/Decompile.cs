@@ -908,10 +908,10 @@ namespace Space_Invaders_Revolution
                     break;
 
                 case 0x32:              //STA Word              [/]
-                // STA and the other address forms use the same byte order as LXI: the stored bytes
-                // 00 20 are shown as address 2000.
-                write.WriteLine(i.ToString("X4") + " : " + opcode.ToString("X2") + " " + _memory.memory[i + 1].ToString("X2") + " " + _memory.memory[i + 2].ToString("X2")
-                        + " | STA " + _memory.memory[i + 2].ToString("X2") + _memory.memory[i + 1].ToString("X2"));             
+                    // STA and the other address forms use the same byte order as LXI: the stored bytes
+                    // 00 20 are shown as address 2000.
+                    write.WriteLine(i.ToString("X4") + " : " + opcode.ToString("X2") + " " + _memory.memory[i + 1].ToString("X2") + " " + _memory.memory[i + 2].ToString("X2")
+                            + " | STA " + _memory.memory[i + 2].ToString("X2") + _memory.memory[i + 1].ToString("X2"));             
                     i += 2;
                     break;
 
